@@ -1,0 +1,9 @@
+using System;
+
+namespace PELDEBEX.ServerCluster.Object
+{
+	public interface IOwnerItem
+	{
+		Guid OwnerId { get; }
+	}
+}

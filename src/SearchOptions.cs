@@ -1,0 +1,9 @@
+using System;
+
+namespace PELDEBEX.ServerCluster.Search
+{
+	[Serializable]
+	public class SearchOptions
+	{
+	}
+}
