@@ -125,7 +125,7 @@ namespace PELDEBEX.ServerCluster.Reporting
 		}
 
 
-		#region IOwnerBase Members
+		#region IOwnerItem Members
 
 		/// <summary>
 		/// Ownership is the author; changing AuthorId changes OwnerId.
